@@ -1,0 +1,33 @@
+using Volo.Abp.Application.Dtos;
+using Zaltavan.FM.Shared;
+
+namespace Zaltavan.FM.Charges
+{
+    public class ChargeCategoryDto : EntityDto<Guid>
+    {
+        public string Name { get; set; }
+
+        public Guid? ParentId { get; set; }
+    }
+
+    public class ChargeCategoryCreateDto
+    {
+        public string Name { get; set; }
+
+        public Guid? ParentId { get; set; }
+    }
+
+    public class ChargeCategoryUpdateDto : ChargeCategoryCreateDto { }
+
+    public class GetChargeCategoriesInput : PagedResultRequestDto
+    {
+        public string FilterText { get; set; }
+
+        public Guid? ParentId { get; set; }
+    }
+
+    public class ChargeCategoryLookupRequestDto : LookupRequestDto
+    {
+        public Guid? ParentId { get; set; }
+    }
+}

@@ -1,0 +1,6 @@
+using Volo.Abp.Modularity;
+
+namespace Zaltavan.FM
+{
+    public class FMApplicationContractsModule : AbpModule { }
+}

@@ -1,0 +1,7 @@
+namespace Zaltavan.FM.Shared
+{
+    public class DownloadTokenResultDto
+    {
+        public string Token { get; set; }
+    }
+}

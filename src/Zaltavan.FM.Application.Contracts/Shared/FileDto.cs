@@ -1,0 +1,11 @@
+namespace Zaltavan.FM.Shared
+{
+    public class FileDto
+    {
+        public string FileName { get; set; }
+
+        public string FileType { get; set; }
+
+        public string FileToken { get; set; }
+    }
+}

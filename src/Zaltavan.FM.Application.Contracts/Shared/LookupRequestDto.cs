@@ -1,0 +1,9 @@
+using Volo.Abp.Application.Dtos;
+
+namespace Zaltavan.FM.Shared
+{
+    public class LookupRequestDto : PagedResultRequestDto
+    {
+        public string Filter { get; set; }
+    }
+}

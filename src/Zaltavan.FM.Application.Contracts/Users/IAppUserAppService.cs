@@ -1,0 +1,10 @@
+using Volo.Abp.Application.Services;
+using Volo.Abp.Identity;
+
+namespace Zaltavan.FM.Users
+{
+    public interface IAppUserAppService : IApplicationService
+    {
+        Task<IdentityUserDto> GetAsync(Guid id);
+    }
+}

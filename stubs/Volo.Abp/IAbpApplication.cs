@@ -1,0 +1,8 @@
+// Stand-in for ABP's IAbpApplication.
+namespace Volo.Abp
+{
+    public interface IAbpApplication : IDisposable
+    {
+        IServiceProvider ServiceProvider { get; }
+    }
+}
