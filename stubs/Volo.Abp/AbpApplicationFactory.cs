@@ -14,16 +14,26 @@ namespace Volo.Abp
             where TStartupModule : AbpModule
         {
             var services = new ServiceCollection();
-            var context = new ServiceConfigurationContext(services);
-            var assemblies = new HashSet<Assembly>();
-            foreach (var moduleType in SortModules(typeof(TStartupModule), new List<Type>()))
+            var moduleTypes = SortModules(typeof(TStartupModule), new List<Type>());
+            foreach (var type in moduleTypes.Select(t => t.Assembly).Distinct().SelectMany(a => a.GetTypes()))
             {
-                if (assemblies.Add(moduleType.Assembly))
+                foreach (var serviceType in type.GetCustomAttribute<ExposeServicesAttribute>()?.ServiceTypes ?? Type.EmptyTypes)
                 {
-                    AddExposedServices(services, moduleType.Assembly);
+                    var descriptor = ServiceDescriptor.Transient(serviceType, provider => CreateService(provider, type));
+                    if (type.GetCustomAttribute<DependencyAttribute>()?.ReplaceServices == true)
+                    {
+                        services.Replace(descriptor);
+                    }
+                    else
+                    {
+                        services.Add(descriptor);
+                    }
                 }
+            }
 
-                var module = (AbpModule)Activator.CreateInstance(moduleType);
+            var context = new ServiceConfigurationContext(services);
+            foreach (var module in moduleTypes.Select(t => (AbpModule)Activator.CreateInstance(t)))
+            {
                 module.ServiceConfigurationContext = context;
                 module.ConfigureServices(context);
             }
@@ -52,29 +62,12 @@ namespace Volo.Abp
             return modules;
         }
 
-        private static void AddExposedServices(IServiceCollection services, Assembly assembly)
+        // Property injection, as ABP does it, of the service provider that a client proxy uses.
+        private static object CreateService(IServiceProvider provider, Type type)
         {
-            foreach (var type in assembly.GetTypes().Where(t => t.IsDefined(typeof(ExposeServicesAttribute))))
-            {
-                foreach (var serviceType in type.GetCustomAttribute<ExposeServicesAttribute>().ServiceTypes)
-                {
-                    var descriptor = ServiceDescriptor.Transient(serviceType, provider =>
-                    {
-                        // Property injection, as ABP does it, of the service provider that a client proxy uses.
-                        var service = ActivatorUtilities.CreateInstance(provider, type);
-                        type.GetProperty("ServiceProvider")?.SetValue(service, provider);
-                        return service;
-                    });
-                    if (type.GetCustomAttribute<DependencyAttribute>()?.ReplaceServices == true)
-                    {
-                        services.Replace(descriptor);
-                    }
-                    else
-                    {
-                        services.Add(descriptor);
-                    }
-                }
-            }
+            var service = ActivatorUtilities.CreateInstance(provider, type);
+            type.GetProperty("ServiceProvider")?.SetValue(service, provider);
+            return service;
         }
     }
 }

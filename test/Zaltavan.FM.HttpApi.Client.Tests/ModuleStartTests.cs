@@ -1,6 +1,5 @@
 using Microsoft.Extensions.DependencyInjection;
 using Volo.Abp;
-using Volo.Abp.Application.Services;
 using Volo.Abp.Http.Client.ClientProxying;
 using Xunit;
 
@@ -9,19 +8,13 @@ namespace Zaltavan.FM
     public class ModuleStartTests
     {
         [Fact]
-        public void Start_hands_out_a_client_proxy_for_each_service_interface()
+        public void Start_hands_out_each_service_interface_as_its_client_proxy()
         {
             using var application = AbpApplicationFactory.Create<FMHttpApiClientModule>();
-            var serviceTypes = typeof(FMApplicationContractsModule).Assembly.GetTypes()
-                .Where(t => t.IsInterface && typeof(IApplicationService).IsAssignableFrom(t))
-                .ToList();
+            var serviceTypes = typeof(FMApplicationContractsModule).Assembly.GetTypes().Where(t => t.IsInterface).ToList();
 
             Assert.Equal(11, serviceTypes.Count);
-            foreach (var serviceType in serviceTypes)
-            {
-                var proxy = application.ServiceProvider.GetRequiredService(serviceType);
-                Assert.Equal(typeof(ClientProxyBase<>).MakeGenericType(serviceType), proxy.GetType().BaseType);
-            }
+            Assert.All(serviceTypes, t => Assert.IsAssignableFrom(typeof(ClientProxyBase<>).MakeGenericType(t), application.ServiceProvider.GetRequiredService(t)));
         }
     }
 }

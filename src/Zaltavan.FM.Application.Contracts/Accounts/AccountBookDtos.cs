@@ -1,4 +1,3 @@
-using Volo.Abp.Application.Dtos;
 using Zaltavan.FM.Shared;
 
 namespace Zaltavan.FM.Accounts

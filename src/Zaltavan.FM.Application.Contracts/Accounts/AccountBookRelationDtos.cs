@@ -1,5 +1,3 @@
-using Volo.Abp.Application.Dtos;
-
 namespace Zaltavan.FM.Accounts
 {
     public class AccountBookRelationDto : EntityDto<Guid>

@@ -1,5 +1,3 @@
-using Volo.Abp.Application.Dtos;
-
 namespace Zaltavan.FM.Attachments
 {
     public class AttachmentDto : EntityDto<Guid>

@@ -1,5 +1,3 @@
-using Volo.Abp.Application.Dtos;
-using Volo.Abp.Application.Services;
 using Volo.Abp.Content;
 using Zaltavan.FM.Shared;
 

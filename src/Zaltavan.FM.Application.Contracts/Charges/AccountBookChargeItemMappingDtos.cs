@@ -1,4 +1,3 @@
-using Volo.Abp.Application.Dtos;
 using Zaltavan.FM.Accounts;
 
 namespace Zaltavan.FM.Charges

@@ -1,4 +1,3 @@
-using Volo.Abp.Application.Dtos;
 using Volo.Abp.Identity;
 using Zaltavan.FM.Accounts;
 using Zaltavan.FM.Payments;

@@ -1,5 +1,3 @@
-using Volo.Abp.Application.Dtos;
-using Volo.Abp.Application.Services;
 using Zaltavan.FM.Shared;
 
 namespace Zaltavan.FM.Charges

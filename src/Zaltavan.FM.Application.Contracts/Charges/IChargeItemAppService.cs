@@ -1,5 +1,3 @@
-using Volo.Abp.Application.Dtos;
-using Volo.Abp.Application.Services;
 using Zaltavan.FM.Attachments;
 using Zaltavan.FM.Shared;
 

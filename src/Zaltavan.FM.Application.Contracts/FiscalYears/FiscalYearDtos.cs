@@ -1,5 +1,3 @@
-using Volo.Abp.Application.Dtos;
-
 namespace Zaltavan.FM.FiscalYears
 {
     public class FiscalYearDto : EntityDto<Guid>

@@ -1,6 +1,3 @@
-using Volo.Abp.Application.Dtos;
-using Volo.Abp.Application.Services;
-
 namespace Zaltavan.FM.FiscalYears
 {
     public interface IFiscalYearsAppService : IApplicationService

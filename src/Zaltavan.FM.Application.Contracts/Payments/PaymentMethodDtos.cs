@@ -1,5 +1,3 @@
-using Volo.Abp.Application.Dtos;
-
 namespace Zaltavan.FM.Payments
 {
     public class PaymentMethodDto : EntityDto<Guid>

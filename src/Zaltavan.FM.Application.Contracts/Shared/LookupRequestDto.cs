@@ -1,5 +1,3 @@
-using Volo.Abp.Application.Dtos;
-
 namespace Zaltavan.FM.Shared
 {
     public class LookupRequestDto : PagedResultRequestDto

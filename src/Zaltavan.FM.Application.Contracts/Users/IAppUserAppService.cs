@@ -1,4 +1,3 @@
-using Volo.Abp.Application.Services;
 using Volo.Abp.Identity;
 
 namespace Zaltavan.FM.Users

@@ -20,29 +20,26 @@ namespace Volo.Abp.Http.Client.ClientProxying
 
         protected virtual async Task RequestAsync(string methodName, ClientProxyRequestTypeValue arguments)
         {
-            using var response = await SendAsync(methodName, arguments);
+            (await SendAsync(methodName, arguments)).Dispose();
         }
 
         protected virtual async Task<T> RequestAsync<T>(string methodName, ClientProxyRequestTypeValue arguments = null)
         {
-            var response = await SendAsync(methodName, arguments ?? new ClientProxyRequestTypeValue());
-            var content = response.Content;
+            var content = (await SendAsync(methodName, arguments ?? new ClientProxyRequestTypeValue())).Content;
             if (typeof(T).IsAssignableFrom(typeof(RemoteStreamContent)))
             {
                 var fileName = content.Headers.ContentDisposition?.FileNameStar ?? content.Headers.ContentDisposition?.FileName;
                 return (T)(object)new RemoteStreamContent(await content.ReadAsStreamAsync(), fileName, content.Headers.ContentType?.MediaType);
             }
 
-            using (response)
-            {
-                return await content.ReadFromJsonAsync<T>(JsonOptions);
-            }
+            return await content.ReadFromJsonAsync<T>(JsonOptions);
         }
 
         private async Task<HttpResponseMessage> SendAsync(string methodName, ClientProxyRequestTypeValue arguments)
         {
             var parameters = typeof(TService).GetMethod(methodName, arguments.Select(a => a.Key).ToArray()).GetParameters();
             var verb = Array.FindIndex(Verbs, methodName.StartsWith);
+            var action = ToKebabCase(methodName[Verbs[verb].Length..^"Async".Length]);
             var url = "api/app/" + ToKebabCase(typeof(TService).Name[1..^"AppService".Length]);
             var query = new List<string>();
             HttpContent body = null;
@@ -68,11 +65,10 @@ namespace Volo.Abp.Http.Client.ClientProxying
                 }
             }
 
-            var action = ToKebabCase(methodName[Verbs[verb].Length..^"Async".Length]);
-            url += action is "" or "list" ? "" : "/" + action;
             var remoteServiceName = ServiceProvider.GetRequiredService<IOptions<AbpHttpClientOptions>>().Value.HttpClientProxies[typeof(TService)];
-            var baseUrl = ServiceProvider.GetRequiredService<IConfiguration>()[$"RemoteServices:{remoteServiceName}:BaseUrl"];
-            var request = new HttpRequestMessage(HttpMethods[verb], $"{baseUrl.TrimEnd('/')}/{url}?{string.Join("&", query)}") { Content = body };
+            var baseUrl = ServiceProvider.GetRequiredService<IConfiguration>()[$"RemoteServices:{remoteServiceName}:BaseUrl"].TrimEnd('/');
+            url += action is "" or "list" ? "" : "/" + action;
+            var request = new HttpRequestMessage(HttpMethods[verb], $"{baseUrl}/{url}?{string.Join("&", query)}") { Content = body };
             var response = await ServiceProvider.GetRequiredService<IHttpClientFactory>().CreateClient().SendAsync(request);
             if (!response.IsSuccessStatusCode)
             {
