@@ -6,18 +6,13 @@ using Volo.Abp.Application.Dtos;
 
 namespace Zaltavan.FM.HttpApi.Host
 {
-    public class Store<T>
+    // text: the field that FilterText and a lookup's Filter search in, and a lookup's display name.
+    public class Store<T>(Func<T, string> text)
         where T : EntityDto<Guid>
     {
-        private readonly ConcurrentDictionary<Guid, T> _items = new ConcurrentDictionary<Guid, T>();
+        private readonly ConcurrentDictionary<Guid, T> _items = new();
 
-        public Store(Func<T, string> text)
-        {
-            Text = text;
-        }
-
-        // The field that FilterText and a lookup's Filter search in, and a lookup's display name.
-        public Func<T, string> Text { get; }
+        public Func<T, string> Text { get; } = text;
 
         public T Find(Guid? id)
         {
@@ -35,8 +30,7 @@ namespace Zaltavan.FM.HttpApi.Host
             return _items.TryRemove(id, out _);
         }
 
-        // The rows whose Text contains the value of textKey, ignoring case, and whose properties equal
-        // the values of the other query keys that name one.
+        // The rows whose Text contains textKey's value, and whose properties equal the other query keys' values.
         public List<T> Filter(IQueryCollection query, string textKey = "FilterText")
         {
             return _items.Values.Where(item => query.All(pair => pair.Key.Equals(textKey, StringComparison.OrdinalIgnoreCase)

@@ -3,18 +3,13 @@ using Microsoft.Extensions.DependencyInjection;
 
 namespace Volo.Abp
 {
-    internal class AbpApplication : IAbpApplication
+    internal class AbpApplication(ServiceProvider serviceProvider) : IAbpApplication
     {
-        public AbpApplication(ServiceProvider serviceProvider)
-        {
-            ServiceProvider = serviceProvider;
-        }
-
-        public IServiceProvider ServiceProvider { get; }
+        public IServiceProvider ServiceProvider => serviceProvider;
 
         public void Dispose()
         {
-            ((ServiceProvider)ServiceProvider).Dispose();
+            serviceProvider.Dispose();
         }
     }
 }

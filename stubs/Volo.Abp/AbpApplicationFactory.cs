@@ -14,20 +14,17 @@ namespace Volo.Abp
             where TStartupModule : AbpModule
         {
             var services = new ServiceCollection();
-            var moduleTypes = SortModules(typeof(TStartupModule), new List<Type>());
+            var moduleTypes = SortModules(typeof(TStartupModule), new());
             foreach (var type in moduleTypes.Select(t => t.Assembly).Distinct().SelectMany(a => a.GetTypes()))
             {
                 foreach (var serviceType in type.GetCustomAttribute<ExposeServicesAttribute>()?.ServiceTypes ?? Type.EmptyTypes)
                 {
-                    var descriptor = ServiceDescriptor.Transient(serviceType, provider => CreateService(provider, type));
                     if (type.GetCustomAttribute<DependencyAttribute>()?.ReplaceServices == true)
                     {
-                        services.Replace(descriptor);
+                        services.RemoveAll(serviceType);
                     }
-                    else
-                    {
-                        services.Add(descriptor);
-                    }
+
+                    services.AddTransient(serviceType, provider => CreateService(provider, type));
                 }
             }
 

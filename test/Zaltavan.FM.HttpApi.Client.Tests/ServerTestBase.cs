@@ -1,4 +1,3 @@
-using System.Net;
 using Microsoft.AspNetCore.Builder;
 using Microsoft.Extensions.DependencyInjection;
 using Volo.Abp;
@@ -17,7 +16,7 @@ namespace Zaltavan.FM
 
         protected ServerTestBase()
         {
-            _server.StartAsync().GetAwaiter().GetResult();
+            _server.StartAsync().Wait();
             Environment.SetEnvironmentVariable("RemoteServices__Default__BaseUrl", _server.Urls.First());
             _application = AbpApplicationFactory.Create<FMHttpApiClientModule>();
         }
@@ -27,15 +26,10 @@ namespace Zaltavan.FM
             return _application.ServiceProvider.GetRequiredService<T>();
         }
 
-        protected static async Task AssertFailsAsync(HttpStatusCode statusCode, Func<Task> call)
-        {
-            Assert.Equal(statusCode, (await Assert.ThrowsAsync<HttpRequestException>(call)).StatusCode);
-        }
-
         public void Dispose()
         {
             _application.Dispose();
-            _server.DisposeAsync().AsTask().GetAwaiter().GetResult();
+            ((IDisposable)_server).Dispose();
         }
     }
 }

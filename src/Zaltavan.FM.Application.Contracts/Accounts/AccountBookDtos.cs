@@ -1,5 +1,3 @@
-using Zaltavan.FM.Shared;
-
 namespace Zaltavan.FM.Accounts
 {
     public class AccountBookDto : EntityDto<Guid>

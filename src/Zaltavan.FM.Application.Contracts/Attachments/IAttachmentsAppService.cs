@@ -1,5 +1,4 @@
 using Volo.Abp.Content;
-using Zaltavan.FM.Shared;
 
 namespace Zaltavan.FM.Attachments
 {

@@ -1,5 +1,3 @@
-using Zaltavan.FM.Shared;
-
 namespace Zaltavan.FM.Charges
 {
     public class ChargeCategoryDto : EntityDto<Guid>

@@ -1,5 +1,3 @@
-using Zaltavan.FM.Shared;
-
 namespace Zaltavan.FM.Charges
 {
     public interface IAccountBookChargeItemMappingsAppService : IApplicationService

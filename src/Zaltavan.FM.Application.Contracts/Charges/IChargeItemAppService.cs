@@ -1,5 +1,4 @@
 using Zaltavan.FM.Attachments;
-using Zaltavan.FM.Shared;
 
 namespace Zaltavan.FM.Charges
 {

@@ -1,24 +1,15 @@
 // Stand-in for ABP's RemoteStreamContent: a file received as a stream.
 namespace Volo.Abp.Content
 {
-    public class RemoteStreamContent : IRemoteStreamContent
+    public class RemoteStreamContent(Stream stream, string fileName, string contentType) : IRemoteStreamContent
     {
-        private readonly Stream _stream;
+        public string FileName { get; } = fileName;
 
-        public RemoteStreamContent(Stream stream, string fileName, string contentType)
-        {
-            _stream = stream;
-            FileName = fileName;
-            ContentType = contentType;
-        }
-
-        public string FileName { get; }
-
-        public string ContentType { get; }
+        public string ContentType { get; } = contentType;
 
         public Stream GetStream()
         {
-            return _stream;
+            return stream;
         }
     }
 }

@@ -2,13 +2,8 @@
 namespace Volo.Abp.DependencyInjection
 {
     [AttributeUsage(AttributeTargets.Class)]
-    public class ExposeServicesAttribute : Attribute
+    public class ExposeServicesAttribute(params Type[] serviceTypes) : Attribute
     {
-        public ExposeServicesAttribute(params Type[] serviceTypes)
-        {
-            ServiceTypes = serviceTypes;
-        }
-
-        public Type[] ServiceTypes { get; }
+        public Type[] ServiceTypes { get; } = serviceTypes;
     }
 }

@@ -2,13 +2,8 @@
 namespace Volo.Abp.Modularity
 {
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
-    public class DependsOnAttribute : Attribute
+    public class DependsOnAttribute(params Type[] dependedTypes) : Attribute
     {
-        public DependsOnAttribute(params Type[] dependedTypes)
-        {
-            DependedTypes = dependedTypes;
-        }
-
-        public Type[] DependedTypes { get; }
+        public Type[] DependedTypes { get; } = dependedTypes;
     }
 }

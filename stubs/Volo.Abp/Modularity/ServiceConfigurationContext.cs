@@ -3,13 +3,8 @@ using Microsoft.Extensions.DependencyInjection;
 
 namespace Volo.Abp.Modularity
 {
-    public class ServiceConfigurationContext
+    public class ServiceConfigurationContext(IServiceCollection services)
     {
-        public ServiceConfigurationContext(IServiceCollection services)
-        {
-            Services = services;
-        }
-
-        public IServiceCollection Services { get; }
+        public IServiceCollection Services { get; } = services;
     }
 }

@@ -3,6 +3,6 @@ namespace Volo.Abp.VirtualFileSystem
 {
     public class AbpVirtualFileSystemOptions
     {
-        public VirtualFileSetList FileSets { get; } = new VirtualFileSetList();
+        public VirtualFileSetList FileSets { get; } = new();
     }
 }

@@ -12,7 +12,7 @@ namespace Volo.Abp.Http.Client.ClientProxying
 {
     public class ClientProxyBase<TService>
     {
-        private static readonly JsonSerializerOptions JsonOptions = new JsonSerializerOptions(JsonSerializerDefaults.Web);
+        private static readonly JsonSerializerOptions JsonOptions = new(JsonSerializerDefaults.Web);
         private static readonly string[] Verbs = { "Get", "Create", "Update", "Delete" };
         private static readonly HttpMethod[] HttpMethods = { HttpMethod.Get, HttpMethod.Post, HttpMethod.Put, HttpMethod.Delete };
 
@@ -25,7 +25,7 @@ namespace Volo.Abp.Http.Client.ClientProxying
 
         protected virtual async Task<T> RequestAsync<T>(string methodName, ClientProxyRequestTypeValue arguments = null)
         {
-            var content = (await SendAsync(methodName, arguments ?? new ClientProxyRequestTypeValue())).Content;
+            var content = (await SendAsync(methodName, arguments ?? new())).Content;
             if (typeof(T).IsAssignableFrom(typeof(RemoteStreamContent)))
             {
                 var fileName = content.Headers.ContentDisposition?.FileNameStar ?? content.Headers.ContentDisposition?.FileName;

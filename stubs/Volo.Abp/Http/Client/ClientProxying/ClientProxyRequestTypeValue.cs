@@ -5,7 +5,7 @@ namespace Volo.Abp.Http.Client.ClientProxying
     {
         public void Add(Type type, object value)
         {
-            Add(new KeyValuePair<Type, object>(type, value));
+            Add(new(type, value));
         }
     }
 }
