@@ -32,7 +32,10 @@ namespace Volo.Abp.Http.Client.ClientProxying
                 return (T)(object)new RemoteStreamContent(await content.ReadAsStreamAsync(), fileName, content.Headers.ContentType?.MediaType);
             }
 
-            return await content.ReadFromJsonAsync<T>(JsonOptions);
+            using (content)
+            {
+                return await content.ReadFromJsonAsync<T>(JsonOptions);
+            }
         }
 
         private async Task<HttpResponseMessage> SendAsync(string methodName, ClientProxyRequestTypeValue arguments)
