@@ -9,7 +9,8 @@ using Volo.Abp.Modularity;
 using Volo.Abp.OpenIddict;
 using Volo.Abp.PermissionManagement;
 using Volo.Abp.SettingManagement;
-using Volo.Abp.TextTemplateManagement; using Volo.Abp.VirtualFileSystem;
+using Volo.Abp.TextTemplateManagement;
+using Volo.Abp.VirtualFileSystem;
 using Volo.CmsKit;
 using Volo.Saas.Host;
 

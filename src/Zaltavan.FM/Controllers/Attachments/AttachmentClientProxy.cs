@@ -64,9 +64,9 @@ namespace Zaltavan.FM.Controllers.Attachments
             });
         }
 
-        public virtual async Task<Zaltavan.FM.Shared.DownloadTokenResultDto> GetDownloadTokenAsync()
+        public virtual async Task<DownloadTokenResultDto> GetDownloadTokenAsync()
         {
-            return await RequestAsync<Zaltavan.FM.Shared.DownloadTokenResultDto>(nameof(GetDownloadTokenAsync));
+            return await RequestAsync<DownloadTokenResultDto>(nameof(GetDownloadTokenAsync));
         }
     }
 }

@@ -11,7 +11,7 @@ namespace Zaltavan.FM.Controllers.Charges
 {
     [Dependency(ReplaceServices = true)]
     [ExposeServices(typeof(IAccountBookChargeItemMappingsAppService), typeof(AccountBookChargeItemMappingClientProxy))]
-    public class AccountBookChargeItemMappingClientProxy : Volo.Abp.Http.Client.ClientProxying.ClientProxyBase<IAccountBookChargeItemMappingsAppService>, IAccountBookChargeItemMappingsAppService
+    public class AccountBookChargeItemMappingClientProxy : ClientProxyBase<IAccountBookChargeItemMappingsAppService>, IAccountBookChargeItemMappingsAppService
     {
         public virtual async Task<PagedResultDto<AccountBookChargeItemMappingWithNavigationPropertiesDto>> GetListAsync(GetAccountBookChargeItemMappingsInput input)
         {

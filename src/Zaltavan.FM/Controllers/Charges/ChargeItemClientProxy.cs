@@ -32,9 +32,9 @@ namespace Zaltavan.FM.Controllers.Charges
             });
         }
 
-        public virtual async Task<Zaltavan.FM.Shared.FileDto> GetListToExcelAsync(GetChargeItemsInput input)
+        public virtual async Task<FileDto> GetListToExcelAsync(GetChargeItemsInput input)
         {
-            return await RequestAsync<Zaltavan.FM.Shared.FileDto>(nameof(GetListToExcelAsync), new ClientProxyRequestTypeValue
+            return await RequestAsync<FileDto>(nameof(GetListToExcelAsync), new ClientProxyRequestTypeValue
             {
                 { typeof(GetChargeItemsInput), input }
             });

@@ -10,7 +10,7 @@ namespace Zaltavan.FM.Controllers.FiscalYears
 {
     [Dependency(ReplaceServices = true)]
     [ExposeServices(typeof(IFiscalYearsAppService), typeof(FiscalYearClientProxy))]
-    public class FiscalYearClientProxy : Volo.Abp.Http.Client.ClientProxying.ClientProxyBase<IFiscalYearsAppService>, IFiscalYearsAppService
+    public class FiscalYearClientProxy : ClientProxyBase<IFiscalYearsAppService>, IFiscalYearsAppService
     {
         public virtual async Task<PagedResultDto<FiscalYearDto>> GetListAsync(GetFiscalYearsInput input)
         {

@@ -10,7 +10,7 @@ namespace Zaltavan.FM.Controllers.Payments
 {
     [Dependency(ReplaceServices = true)]
     [ExposeServices(typeof(IPaymentMethodAppService), typeof(PaymentMethodClientProxy))]
-    public class PaymentMethodClientProxy : Volo.Abp.Http.Client.ClientProxying.ClientProxyBase<IPaymentMethodAppService>, IPaymentMethodAppService
+    public class PaymentMethodClientProxy : ClientProxyBase<IPaymentMethodAppService>, IPaymentMethodAppService
     {
         public virtual async Task<PagedResultDto<PaymentMethodDto>> GetListAsync(GetPaymentMethodsInput input)
         {

@@ -9,7 +9,7 @@ namespace Zaltavan.FM.Files.Controllers
 {
     [Dependency(ReplaceServices = true)]
     [ExposeServices(typeof(ITempFileAppService), typeof(FileClientProxy))]
-    public class FileClientProxy : Volo.Abp.Http.Client.ClientProxying.ClientProxyBase<ITempFileAppService>, ITempFileAppService
+    public class FileClientProxy : ClientProxyBase<ITempFileAppService>, ITempFileAppService
     {
         public virtual async Task<Zaltavan.FM.Shared.FileDownloadDto> GetFileWithBytesAsync(Zaltavan.FM.Shared.FileDto file)
         {
